@@ -333,6 +333,7 @@ public class LevelTwoGenerator : MonoBehaviour
             // New pieces are dealt only after the delay, so the burst and sound finish over the
             // old tiles.
             StartCoroutine(wait()); //waits for three seconds and calles takeAElemnt and generate new word...
+            StartCoroutine(unchekIsClick()); //match unlocks the tiles until the next word is dealt
             for (int i = 0; i < 12; i++)
             {
                 if (letterGameObject[i].GetComponent<playerControlLevelTwo>().isClicked)

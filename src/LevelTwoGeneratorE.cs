@@ -212,6 +212,7 @@ public class LevelTwoGeneratorE : MonoBehaviour
 
             GameObject bustObjlocal = Instantiate(bustParticle, new Vector3(bustPosLocal.x, bustPosLocal.y , -3f), Quaternion.identity);
             StartCoroutine(wait());
+            StartCoroutine(unchekIsClick());
 
             for (int i = 0; i < 12; i++)
             {
@@ -331,14 +332,14 @@ public class LevelTwoGeneratorE : MonoBehaviour
 
   private string splitWordHelperE()
     {
-        Debug.Log("e adding to tempRand : " + Words.newSplitWord.Count);
+        Debug.Log("e adding to tempRand : " + WordsE.newSplitWordE.Count);
         // The upper bound of Random.Range for integers is exclusive, so j can only be 0 or 1, and
         // the third part of a word is never used as a decoy.
-        int i = UnityEngine.Random.Range(0, Words.newSplitWord.Count - 1);
+        int i = UnityEngine.Random.Range(0, WordsE.newSplitWordE.Count - 1);
         int j = UnityEngine.Random.Range(0, 2);
         if (string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[0]) == 0 || string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[1]) == 0 || string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[2]) == 0)
         {
-            Debug.LogError("matching >>>>>" + string.Compare(WordsE.newSplitWord[i][j], tempRanWordsE[0]) + " " + string.Compare(WordsE.newSplitWord[i][j], tempRanWordsE[1]) + " " + string.Compare(WordsE.newSplitWord[i][j], tempRanWordsE[2]));
+            Debug.LogError("matching >>>>>" + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[0]) + " " + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[1]) + " " + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[2]));
             // Draws again until the decoy differs from all three real parts. This recursion only
             // ends if the pool contains other parts.
             return splitWordHelperE();
