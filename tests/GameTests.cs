@@ -16,8 +16,11 @@ public class GameTests
 
 	static GameManager game => GameManager.Instance;
 
+	/// <summary>Starts the scene as a fresh run of the game: no word list loaded yet.</summary>
 	static void start(string scene, int language, int seed = 1)
 	{
+		foreach (System.Collections.IList list in new System.Collections.IList[] { WordsE.newFullWord, WordsE.newSplitWord, WordsE.newFullWordE, WordsE.newSplitWordE, engToBan.wordListNew })
+			list.Clear ();
 		Random.InitState (seed);
 		Assert.True (Scenes.load (scene, language, 1));
 		Engine.frame (Scenes.frameTime);
@@ -66,12 +69,14 @@ public class GameTests
 	{
 		string[] vowels = language == 1 ? Letters.vowels : Letters.eVowels;
 		BoxCollider vowel = null, consonant = null;
-		for (int seed = 1; vowel == null || consonant == null; seed++) {
+		for (int seed = 1; seed < 20 && (vowel == null || consonant == null); seed++) {
 			start (scene, language, seed);
 			BoxCollider[] low = pieces ().Where (b => b.transform.position.y < 4).ToArray ();
 			vowel = low.FirstOrDefault (b => vowels.Contains (text (b)));
 			consonant = low.FirstOrDefault (b => !vowels.Contains (text (b)));
 		}
+		Assert.NotNull (vowel);
+		Assert.NotNull (consonant);
 		tap (vowel);
 		tap (vowel);
 		Assert.Equal (1, game.Vowels);
