@@ -19,7 +19,7 @@ public static class Program
 		if (args.Length == 0 || !Scenes.load (args[0],
 				args.Length > 1 ? int.Parse (args[1]) : args[0].StartsWith ("e") ? 0 : 1,
 				args.Length > 2 ? int.Parse (args[2]) : 1)) {
-			Console.Error.WriteLine ("usage: play SCENE [LANGUAGE] [SUBLEVEL], SCENE one of " + string.Join (", ", Scenes.names));
+			Console.Error.WriteLine ("unknown scene " + (args.Length == 0 ? "(none given)" : args[0]) + "; SCENE is one of " + string.Join (", ", Scenes.names));
 			return 1;
 		}
 		Engine.frame (Scenes.frameTime);

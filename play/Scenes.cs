@@ -29,7 +29,8 @@ public static class Scenes
 		if (Array.IndexOf (names, scene) < 0)
 			return false;
 		PlayerPrefs.SetInt ("language", language);
-		PlayerPrefs.SetInt (language == 1 ? "levelTwoSubHelper" : "levelTwoSubHelperE", subLevel);
+		PlayerPrefs.SetInt ("levelTwoSubHelper", subLevel);
+		PlayerPrefs.SetInt ("levelTwoSubHelperE", subLevel);
 		SceneManager.LoadScene (scene);
 		shared ();
 		if (scene == "levelOne" || scene == "elevelOne")
