@@ -17,7 +17,7 @@ namespace UnityEngine
             get
             {
                 TextMesh mesh = GetComponent<TextMesh>();
-                return new Bounds(transform.position, new Vector3(mesh == null ? 1 : mesh.text.Length * 0.5f, 1, 0));
+                return new Bounds { size = new Vector3(mesh == null ? 1 : mesh.text.Length * 0.5f, 1, 0) };
             }
         }
     }
@@ -83,7 +83,7 @@ namespace UnityEngine
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray(new Vector3(position.x, position.y, -10), new Vector3(0, 0, 1));
+            return new Ray { origin = new Vector3(position.x, position.y, -10) };
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position)

@@ -108,12 +108,7 @@ namespace UnityEngine
             coroutines.Add(routine);
         }
 
-        internal static List<BoxCollider> colliders()
-        {
-            return live<BoxCollider>();
-        }
-
-        static List<T> live<T>() where T : Component
+        internal static List<T> live<T>() where T : Component
         {
             List<T> found = new List<T>();
             foreach (GameObject obj in objects)
@@ -145,7 +140,7 @@ namespace UnityEngine
         /// <summary>A collider that starts to overlap a trigger reaches the trigger's scripts.</summary>
         static void triggers()
         {
-            List<BoxCollider> boxes = colliders();
+            List<BoxCollider> boxes = live<BoxCollider>();
             foreach (BoxCollider trigger in boxes)
                 foreach (BoxCollider other in boxes)
                     if (trigger.isTrigger && other.gameObject != trigger.gameObject && alive(trigger) && alive(other))

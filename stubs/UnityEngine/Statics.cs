@@ -11,7 +11,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             hitInfo = new RaycastHit();
-            foreach (BoxCollider box in Engine.colliders())
+            foreach (BoxCollider box in Engine.live<BoxCollider>())
                 if (box.holds(ray.origin.x, ray.origin.y)
                     && (hitInfo.collider == null || box.transform.position.z < hitInfo.collider.transform.position.z))
                     hitInfo.collider = box;
@@ -78,7 +78,7 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object
         {
             string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
-            return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) { name = path } as T : null;
+            return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) as T : null;
         }
     }
 
@@ -119,14 +119,11 @@ namespace UnityEngine
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
     }
 
-    /// <summary>Holds the address only: nothing in the game reads what it fetches.</summary>
+    /// <summary>Fetches nothing: nothing in the game reads what it would fetch.</summary>
     public class WWW
     {
         public WWW(string url)
         {
-            this.url = url;
         }
-
-        public string url { get; }
     }
 }

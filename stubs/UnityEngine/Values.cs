@@ -71,26 +71,13 @@ namespace UnityEngine
 
     public struct Bounds
     {
-        public Bounds(Vector3 center, Vector3 size)
-        {
-            this.center = center;
-            this.size = size;
-        }
-
-        public Vector3 center { get; }
-        public Vector3 size { get; }
+        public Vector3 size { get; internal set; }
     }
 
+    /// <summary>Every ray looks down the z axis, so only its origin counts.</summary>
     public struct Ray
     {
-        public Ray(Vector3 origin, Vector3 direction)
-        {
-            this.origin = origin;
-            this.direction = direction;
-        }
-
-        public Vector3 origin { get; }
-        public Vector3 direction { get; }
+        public Vector3 origin { get; internal set; }
     }
 
     public struct RaycastHit
