@@ -383,13 +383,13 @@ public class LevelTwoGenerator : MonoBehaviour
     {
         // a random text is removed from tempRanwords and returned!
         //(Note:returning of a word is also necessary as the text has to be inflated using this return values!!) 
-        string temp = tempRanWords[Random.Range(0, tempRanWords.Count - 1)];
+        string temp = tempRanWords[Random.Range(0, tempRanWords.Count)];
         tempRanWords.Remove(temp);
         return temp;
     }
     public string infladeMethodE()
     {
-        string temp = tempRanWordsE[Random.Range(0, tempRanWordsE.Count - 1)];
+        string temp = tempRanWordsE[Random.Range(0, tempRanWordsE.Count)];
         tempRanWordsE.Remove(temp);
         return temp;
     }
@@ -493,8 +493,8 @@ public class LevelTwoGenerator : MonoBehaviour
     string splitWordHelper()
     {
         Debug.Log("adding to tempRand " + Words.newSplitWord.Count);
-        int temp = Random.Range(0, Words.newSplitWord.Count - 1);
-        int temp2 = Random.Range(0, 2);
+        int temp = Random.Range(0, Words.newSplitWord.Count);
+        int temp2 = Random.Range(0, 3);
         if (string.Compare(Words.newSplitWord[temp][temp2], tempRanWords[0]) == 0 || string.Compare(Words.newSplitWord[temp][temp2], tempRanWords[1]) == 0 || string.Compare(Words.newSplitWord[temp][temp2], tempRanWords[2]) == 0)
         {
             return splitWordHelper();
@@ -508,8 +508,8 @@ public class LevelTwoGenerator : MonoBehaviour
     /// </summary>
     string splitWordHelperE()
     {
-        int temp = Random.Range(0, Words.newSplitWordE.Count - 1);
-        int temp2 = Random.Range(0, 2);
+        int temp = Random.Range(0, Words.newSplitWordE.Count);
+        int temp2 = Random.Range(0, 3);
         if (string.Compare(Words.newSplitWordE[temp][temp2], tempRanWordsE[0]) == 0 || string.Compare(Words.newSplitWordE[temp][temp2], tempRanWordsE[1]) == 0 || string.Compare(Words.newSplitWordE[temp][temp2], tempRanWordsE[2]) == 0)
         {
             return splitWordHelperE();

@@ -244,7 +244,7 @@ public class LevelTwoGeneratorE : MonoBehaviour
 
     public string infladeMethod()
     {
-        string tempStr = tempRanWordsE[UnityEngine.Random.Range(0, tempRanWordsE.Count - 1)];
+        string tempStr = tempRanWordsE[UnityEngine.Random.Range(0, tempRanWordsE.Count)];
         // Removes the chosen part, so no two tiles get the same entry from the pool.
         tempRanWordsE.Remove(tempStr);
 
@@ -333,10 +333,8 @@ public class LevelTwoGeneratorE : MonoBehaviour
   private string splitWordHelperE()
     {
         Debug.Log("e adding to tempRand : " + WordsE.newSplitWordE.Count);
-        // The upper bound of Random.Range for integers is exclusive, so j can only be 0 or 1, and
-        // the third part of a word is never used as a decoy.
-        int i = UnityEngine.Random.Range(0, WordsE.newSplitWordE.Count - 1);
-        int j = UnityEngine.Random.Range(0, 2);
+        int i = UnityEngine.Random.Range(0, WordsE.newSplitWordE.Count);
+        int j = UnityEngine.Random.Range(0, 3);
         if (string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[0]) == 0 || string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[1]) == 0 || string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[2]) == 0)
         {
             Debug.LogError("matching >>>>>" + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[0]) + " " + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[1]) + " " + string.Compare(WordsE.newSplitWordE[i][j], tempRanWordsE[2]));

@@ -168,9 +168,9 @@ public class WordsE : MonoBehaviour
         }
 		
 		index++;
-		if (i > 15)
+		if (index > 14)
 		{
-			i = 0;
+			index = 0;
 		}
 		StartCoroutine(changeLetter());
 	}
@@ -282,6 +282,7 @@ public class WordsE : MonoBehaviour
 				}
 			}
 		} while (theLine != null);
+		sr.Close();
 		Debug.LogError("from word ...FULL : " + newFullWord.Capacity);
 	}
 
@@ -354,5 +355,6 @@ public class WordsE : MonoBehaviour
 				newSplitWord.Add(child);
 			}
 		} while (theLine != null);
+		sr.Close();
 	}
 }

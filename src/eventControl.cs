@@ -29,9 +29,9 @@ public class eventControl : EventTrigger {
 	public override void OnPointerClick(PointerEventData data)
 	{
 		Debug.LogError("# OnPointerClick called : " + data.position );
-		// selectedObject is the EventSystem's current selection, not necessarily the object that
-		// was clicked.
-		GameObject selected = data.selectedObject;
+		// pointerPress is the object that was clicked; selectedObject is only the EventSystem's
+		// current selection, which may be none.
+		GameObject selected = data.pointerPress;
 		Debug.LogError(" @@ " + selected.tag);
 	}
 }

@@ -36,7 +36,7 @@ public class playerControl : MonoBehaviour {
 		thisObj = this.gameObject;
 
 		this.gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().color 
-		= initialColor[Random.Range (0, initialColor.Length - 1)];
+		= initialColor[Random.Range (0, initialColor.Length)];
 
 		levelOneGeneratorVar = generator.GetComponent<LevelOneGenerator> ();
 

@@ -136,7 +136,7 @@ public class playerControlLevelThree : MonoBehaviour {
 	}
 
 	private void colorChange(){
-		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length-1)];
+		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length)];
 	}
 
 

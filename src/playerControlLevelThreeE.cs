@@ -131,7 +131,7 @@ public class playerControlLevelThreeE : MonoBehaviour
 
     void colorChange()
     {
-        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length - 1)];
+        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length)];
     }
 
     IEnumerator colorChangeRED()

@@ -56,7 +56,7 @@ public class playerControlLevelTwo : MonoBehaviour {
 
 			// If the draw landed on red, it draws once more; the second draw can still be red.
 			if(this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color == Color.red){
-				this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length - 1)];
+				this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length)];
 			}
 
 		}
@@ -72,14 +72,14 @@ public class playerControlLevelTwo : MonoBehaviour {
 
 		// Runs once after Start, recoloring the bubble if it has not been tapped.
 		if (!isClicked && changeColor) {
-			this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length - 1)];
+			this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length)];
 			changeColor = false;
 		}
 	}
 
 
 	private void colorChange(){
-		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length - 1)];
+		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length)];
 	}
 
 	private void touchDetect(){
@@ -164,10 +164,10 @@ public class playerControlLevelTwo : MonoBehaviour {
 		// The wrong color shows for 1.5 seconds, then a random color returns.
 		yield return new WaitForSeconds(1.5f);
 		
-		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length - 1)];
+		this.gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color =  initialColor[Random.Range (0, initialColor.Length)];
 	}
 
 	public Color returnColor() {
-		return initialColor[Random.Range (0, initialColor.Length - 1)];
+		return initialColor[Random.Range (0, initialColor.Length)];
 	}
 }

@@ -46,7 +46,7 @@ public class playerControlLevelTwoE : MonoBehaviour
             if (gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color == Color.red)
             {
                 gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color
-                    = initialColor[Random.Range(0, initialColor.Length - 1)];
+                    = initialColor[Random.Range(0, initialColor.Length)];
             }
             
         }
@@ -64,7 +64,7 @@ public class playerControlLevelTwoE : MonoBehaviour
         if(!isClicked && changeColor)
         {
             gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color
-                    = initialColor[Random.Range(0, initialColor.Length - 1)];
+                    = initialColor[Random.Range(0, initialColor.Length)];
             changeColor = false;
         }
 
@@ -73,7 +73,7 @@ public class playerControlLevelTwoE : MonoBehaviour
 
     void colorChange()
     {
-        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length - 1)];
+        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length)];
     }
 
     void touchDetect()
@@ -150,11 +150,11 @@ public class playerControlLevelTwoE : MonoBehaviour
     {
         gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = wrongColor;
         yield return new WaitForSeconds(1.5f);
-        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length - 1)];
+        gameObject.transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().color = initialColor[Random.Range(0, initialColor.Length)];
     }
 
     public Color returnColor()
     {
-        return initialColor[Random.Range(0, initialColor.Length - 1)];
+        return initialColor[Random.Range(0, initialColor.Length)];
     }
 }

@@ -128,7 +128,7 @@ namespace UnityEngine
         {
             if (!Physics.Raycast(Camera.main.ScreenPointToRay(tapPoint), out RaycastHit hit))
                 return;
-            PointerEventData data = new PointerEventData { position = new Vector2(tapPoint.x, tapPoint.y), selectedObject = hit.collider.gameObject };
+            PointerEventData data = new PointerEventData { position = new Vector2(tapPoint.x, tapPoint.y), pointerPress = hit.collider.gameObject };
             foreach (Component component in hit.collider.gameObject.components.ToArray())
                 if (component is EventTrigger trigger)
                 {

@@ -32,6 +32,8 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public Vector2 position;
+        public GameObject pointerPress;
+        /// <summary>The EventSystem's current selection: nothing in the game selects one.</summary>
         public GameObject selectedObject;
     }
 
