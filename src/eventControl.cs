@@ -29,8 +29,7 @@ public class eventControl : EventTrigger {
 	public override void OnPointerClick(PointerEventData data)
 	{
 		Debug.LogError("# OnPointerClick called : " + data.position );
-		// pointerPress is the object that was clicked; selectedObject is only the EventSystem's
-		// current selection, which may be none.
+		// pointerPress is the object that was clicked, whatever the EventSystem has selected.
 		GameObject selected = data.pointerPress;
 		Debug.LogError(" @@ " + selected.tag);
 	}

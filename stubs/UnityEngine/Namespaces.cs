@@ -33,8 +33,6 @@ namespace UnityEngine.EventSystems
     {
         public Vector2 position;
         public GameObject pointerPress;
-        /// <summary>The EventSystem's current selection: nothing in the game selects one.</summary>
-        public GameObject selectedObject;
     }
 
     /// <summary>The engine hands it the taps on its object.</summary>

@@ -3,21 +3,20 @@ namespace UnityEngine
 {
     public struct Color
     {
-        public float r, g, b, a;
+        public float r, g, b;
 
-        public Color(float r, float g, float b, float a = 1)
+        public Color(float r, float g, float b)
         {
             this.r = r;
             this.g = g;
             this.b = b;
-            this.a = a;
         }
 
         public static Color red => new Color(1, 0, 0);
 
         public static bool operator ==(Color left, Color right)
         {
-            return left.r == right.r && left.g == right.g && left.b == right.b && left.a == right.a;
+            return left.r == right.r && left.g == right.g && left.b == right.b;
         }
 
         public static bool operator !=(Color left, Color right)
@@ -32,7 +31,7 @@ namespace UnityEngine
 
         public override int GetHashCode()
         {
-            return (r, g, b, a).GetHashCode();
+            return (r, g, b).GetHashCode();
         }
     }
 
