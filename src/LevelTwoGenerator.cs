@@ -328,7 +328,7 @@ public class LevelTwoGenerator : MonoBehaviour
 
             // bustPosLocal holds the last position passed to setBustPosLocal. z is fixed at -3 so
             // the burst draws in front of the tiles.
-            GameObject po =Instantiate(bustParticle, new Vector3(bustPosLocal.x, bustPosLocal.y, -3), Quaternion.identity); //causes particle effect in the location of the clicked tile;
+            Instantiate(bustParticle, new Vector3(bustPosLocal.x, bustPosLocal.y, -3), Quaternion.identity); //causes particle effect in the location of the clicked tile;
 
             // New pieces are dealt only after the delay, so the burst and sound finish over the
             // old tiles.

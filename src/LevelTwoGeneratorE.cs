@@ -210,7 +210,7 @@ public class LevelTwoGeneratorE : MonoBehaviour
             checkWord = " ";
             length = 0;
 
-            GameObject bustObjlocal = Instantiate(bustParticle, new Vector3(bustPosLocal.x, bustPosLocal.y , -3f), Quaternion.identity);
+            Instantiate(bustParticle, new Vector3(bustPosLocal.x, bustPosLocal.y , -3f), Quaternion.identity);
             StartCoroutine(wait());
             StartCoroutine(unchekIsClick());
 
