@@ -94,8 +94,7 @@ public class playerControlLevelTwo : MonoBehaviour {
 					// Recolors before the check, so even a wrong tap changes the color first.
 					colorChange();
 
-					int length = 0;
-					length = this.gameObject.GetComponent<TextMesh>().text.Length;
+					int length = this.gameObject.GetComponent<TextMesh>().text.Length;
 					
 					string tempStr = string.Empty;
 					// Takes as many characters of selectedWord as this bubble has, starting at the
@@ -108,9 +107,7 @@ public class playerControlLevelTwo : MonoBehaviour {
 						}
 					}
 					
-					string dummy = this.gameObject.GetComponent<TextMesh>().text;
-					
-					if(string.Compare (tempStr,dummy) == 0){
+					if(string.Compare (tempStr,this.gameObject.GetComponent<TextMesh>().text) == 0){
 						levelTwoGeneratorVar.setBustPosLocal(bustpos);
 						levelTwoGeneratorVar.addString(this.gameObject.GetComponent<TextMesh>().text, length);
 						rightColorChange();

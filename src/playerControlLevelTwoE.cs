@@ -91,8 +91,7 @@ public class playerControlLevelTwoE : MonoBehaviour
                 if (hit.collider.gameObject == thisObj)
                 {
                     colorChange();
-                    int textLength = 0;
-                    textLength = gameObject.GetComponent<TextMesh>().text.Length;
+                    int textLength = gameObject.GetComponent<TextMesh>().text.Length;
                     string matchString = string.Empty;
                     // Takes as many characters of the word as the tile has, starting at the
                     // current length. For example, with the word "abcd", a length of 1 and the
@@ -107,8 +106,7 @@ public class playerControlLevelTwoE : MonoBehaviour
                         }
                         
                     }
-                    string matcher = gameObject.GetComponent<TextMesh>().text;
-                    if (string.Compare(matchString, matcher) == 0)
+                    if (string.Compare(matchString, gameObject.GetComponent<TextMesh>().text) == 0)
                     {
                             Debug.LogError("adding..........");
                             levelTwoGeneratorVar.setBustPosLocal(bustpos);   
