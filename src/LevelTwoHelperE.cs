@@ -26,8 +26,7 @@ public class LevelTwoHelperE : MonoBehaviour
         WordsE.readSplitWordFormText();
         // The stored sub-level starts at 1. Zero would give a negative start index for the
         // ten-word slice.
-        int subLevel = 0;
-        subLevel = PlayerPrefs.GetInt("levelTwoSubHelperE");
+        int subLevel = PlayerPrefs.GetInt("levelTwoSubHelperE");
         generator.collectAllWordsNew(subLevel);
     }
 }

@@ -219,8 +219,7 @@ public class WordsE : MonoBehaviour
 
 	public static void readWordsUsingTextAssets()
 	{
-		string fileName = string.Empty;
-		fileName = "WordTwo";
+		string fileName = "WordTwo";
 		TextAsset txt = Resources.Load<TextAsset>(fileName);
 		string[] lines = txt.text.Split('\n');
 		for (int i = 0; i < lines.Length; i++)
@@ -231,8 +230,7 @@ public class WordsE : MonoBehaviour
 
 	public static void readWordsUsingTextAssetsE()
 	{
-		string fileName = string.Empty;
-		fileName = "WordTwoE";
+		string fileName = "WordTwoE";
 		TextAsset txt = Resources.Load<TextAsset>(fileName);
 		// The English word resource is one comma-separated list, not one word per line.
 		string[] lines = txt.text.Split(',');
@@ -288,8 +286,7 @@ public class WordsE : MonoBehaviour
 
 	public static void readSplitWordsUsingTextAssets()
 	{
-		string fileName = string.Empty;
-		fileName = "splitWord";
+		string fileName = "splitWord";
 		TextAsset txt = Resources.Load<TextAsset>(fileName);
 		string[] lines = txt.text.Split('\n');
 		for (int i = 0; i < lines.Length; i++)
@@ -313,8 +310,7 @@ public class WordsE : MonoBehaviour
 	public static void readSplitWordsUsingTextAssetsE()
 	{
 
-		string fileName = string.Empty;
-		fileName = "splitWordE";
+		string fileName = "splitWordE";
 		int i = 0;
 		TextAsset txt = Resources.Load<TextAsset>(fileName);
 		string[] subStr = txt.text.Split(',');
