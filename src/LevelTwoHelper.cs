@@ -30,19 +30,19 @@ public class LevelTwoHelper : MonoBehaviour
         Words.readWordFormText(); //collect the words from the word document and stores themin an array of strings
         Words.readSplitWordFormText(); //collect the split words from the document
 
-        int temp = 0;
+        int subLevel = 0;
         // Each language keeps its own sub-level counter in PlayerPrefs. A missing key reads as 0
-        // and leaves temp at 0.
+        // and leaves subLevel at 0.
         if (PlayerPrefs.GetInt("language") == 1)
         { 
-         temp = PlayerPrefs.GetInt("levelTwoSubHelper");
+         subLevel = PlayerPrefs.GetInt("levelTwoSubHelper");
         }
         else if(PlayerPrefs.GetInt("language") == 0)
         {
-            temp = PlayerPrefs.GetInt("levelTwoSubHelperE");
+            subLevel = PlayerPrefs.GetInt("levelTwoSubHelperE");
         }
         // Sub-level 3 selects entries 20 to 29.
-        generator.collectAllWordsNew(temp); //based on the level number [( 10 x (temp - 1) + 0 to 10) because 10 words are collected per sub level]
+        generator.collectAllWordsNew(subLevel); //based on the level number [( 10 x (subLevel - 1) + 0 to 10) because 10 words are collected per sub level]
     }
 
 }
